@@ -1,0 +1,1 @@
+// Stand-in for the script runtime, which can't be had here.
