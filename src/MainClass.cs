@@ -51,7 +51,6 @@ class MainClass : ScriptForm{
 	{
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(false);
-		MainClass m = new MainClass();
-		m.RunCode(arg);
+		new MainClass().RunCode(arg);
 	}
 }
